@@ -102,8 +102,8 @@ namespace Pythagoras
 
             }
 
-            //update puzzle state
-            pnl_geom.level = Pythagoras.Properties.Settings.Default.Level;
+            //update puzzle state: the next level, also after a jump back below the saved one
+            pnl_geom.level = Math.Min(curlev, 98);
             pnl_geom.reset();
             // curlev is zero-based, so index 98 shows as "Level 99 of 99".
             lbl_lev.Text = "Level " + (curlev + 1).ToString() + " of 99";
@@ -137,7 +137,8 @@ namespace Pythagoras
 
             //make puzzle geometry match level
             pnl_geom.level = Pythagoras.Properties.Settings.Default.Level;
-            // curlev was read from the settings when the form was constructed.
+            // curlev was read from the settings when the form was constructed, before the trial cut.
+            curlev = Pythagoras.Properties.Settings.Default.Level;
             lbl_lev.Text = "Level " + (curlev + 1).ToString() + " of 99";
         }
 
