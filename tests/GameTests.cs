@@ -168,7 +168,7 @@ namespace Pythagoras.Tests
             Settings.Default.Reload();
             Assert.Equal(1, Settings.Default.Level);
             Assert.Equal("Level 2 of 99", LevelText);
-            Assert.Equal(new PointF(258, 126), FirstOutlinePoint);
+            Assert.Equal(new PointF(269, 126), FirstOutlinePoint);
             AssertInRow();
             Assert.False(panel.Visible);
             Mouse(form, "OnMouseClick", MouseButtons.Left, 200, 200);
@@ -206,13 +206,13 @@ namespace Pythagoras.Tests
             Assert.False(panel.Visible);
             GraphicsPath[] thumbs = (GraphicsPath[])Get(form, "levthumbs");
             for (int i = 0; i <= 8; i++) Assert.NotNull(thumbs[i]);
-            // (196, 33) lies in the fifth thumbnail: a point of level 5 at scale 0.15 in column 4.
-            Mouse(form, "OnMouseMove", MouseButtons.None, 196, 33);
+            // (185, 37) lies in the fifth thumbnail: a point of level 5 at scale 0.15 in column 4.
+            Mouse(form, "OnMouseMove", MouseButtons.None, 185, 37);
             Assert.Equal(4, (int)Get(form, "selthumb"));
-            Mouse(form, "OnMouseClick", MouseButtons.Left, 196, 33);
+            Mouse(form, "OnMouseClick", MouseButtons.Left, 185, 37);
             Assert.True(panel.Visible);
             Assert.Equal("Level 5 of 99", LevelText);
-            Assert.Equal(new PointF(258, 98), FirstOutlinePoint);
+            Assert.Equal(new PointF(260, 114), FirstOutlinePoint);
         }
 
         [Fact]
@@ -225,7 +225,7 @@ namespace Pythagoras.Tests
             Call(form, "pnl_geom_LevComplited");
             Assert.Equal(8, Settings.Default.Level);
             Assert.Equal("Level 2 of 99", LevelText);
-            Assert.Equal(new PointF(258, 126), FirstOutlinePoint);
+            Assert.Equal(new PointF(269, 126), FirstOutlinePoint);
         }
 
         [Fact]
