@@ -24,6 +24,7 @@ namespace Pythagoras
         {
             // Rebuilt from GRPATH on every call, so the placed outline never accumulates earlier
             // rotations or moves.
+            if (FIGPATH != null) FIGPATH.Dispose();
             FIGPATH = new GraphicsPath();
             FIGPATH.AddPath(GRPATH, false);
             Matrix TranMat = new Matrix();
@@ -148,6 +149,7 @@ namespace Pythagoras
                 flip = !flip;
                 Angle = 0;
                 // GRPATH must be rebuilt before Transform, which copies it.
+                GRPATH.Dispose();
                 CreateFigure();
             }
             Transform();

@@ -135,12 +135,14 @@ namespace Pythagoras
                         // least three path points.
                         LinearGradientBrush br = new LinearGradientBrush(f.FIGPATH.PathPoints[0], f.FIGPATH.PathPoints[2], fromcins, tocins);
                         e.Graphics.FillPath(br, f.FIGPATH);
+                        br.Dispose();
                         e.Graphics.DrawPath(figpen, f.FIGPATH);
                     }
                     else
                     {
                         LinearGradientBrush br = new LinearGradientBrush(f.FIGPATH.PathPoints[0], f.FIGPATH.PathPoints[2], fromc, toc);
                         e.Graphics.FillPath(br, f.FIGPATH);
+                        br.Dispose();
                         e.Graphics.DrawPath(figpen, f.FIGPATH);
                     }
                 }
@@ -149,8 +151,10 @@ namespace Pythagoras
             {
                 LinearGradientBrush br = new LinearGradientBrush(movefig.FIGPATH.PathPoints[0], movefig.FIGPATH.PathPoints[2], fromc, toc);
                 e.Graphics.FillPath(br, movefig.FIGPATH);
+                br.Dispose();
                 e.Graphics.DrawPath(mfigpen, movefig.FIGPATH);
             }
+            sf.Dispose();
             base.OnPaint(e);
         }
 
@@ -217,12 +221,16 @@ namespace Pythagoras
                                 cp = NumberToPoint(cx, e.X, e.Y);
                                 movefig.Move(cp.X, cp.Y);
                             }
+                            r.Dispose();
+                            rin.Dispose();
                         }
                     }
                 }
                 movefig = null;
                 this.Invalidate();
             }
+            gr.Dispose();
+            testmap.Dispose();
             // Cleared on both paths so a stale drag never survives a mouse release.
             movefig = null;
             TestReady();
@@ -265,8 +273,12 @@ namespace Pythagoras
                     f.inside = false;
                 }
                 else f.inside = true;
+                r.Dispose();
+                rin.Dispose();
 
             }
+            gr.Dispose();
+            testmap.Dispose();
             // Fires only when every piece is inside. Raising the event throws if no handler is
             // attached.
             if (flag) LevComplited();
