@@ -179,6 +179,8 @@ namespace Pythagoras
         //allows level completion banner
         bool levcomplited = false;
         System.Drawing.Brush inactbr = new System.Drawing.SolidBrush(System.Drawing.Color.FromArgb(150, 10, 10, 10));
+        System.Drawing.Font aboutfont = new System.Drawing.Font("Arial", 9);
+        System.Drawing.Font bannerfont = new System.Drawing.Font("Arial", 16);
         System.Windows.Forms.LinkLabel lbl_link;
         System.Windows.Forms.Label lbl_reg;
         System.Drawing.Drawing2D.GraphicsPath[] levthumbs = new System.Drawing.Drawing2D.GraphicsPath[99];

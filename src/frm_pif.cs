@@ -83,6 +83,7 @@ namespace Pythagoras
             //get current state ans persist it in form background (and hide geompanel while it last)
             pnl_geom.Visible = false;
             // Paint draws this snapshot behind the banner while the panel is hidden.
+            if (backbm != null) backbm.Dispose();
             backbm = new Bitmap(this.Width, this.Height);
             pnl_geom.DrawToBitmap(backbm,new Rectangle(0,0,this.Width,this.Height));
             
@@ -136,7 +137,7 @@ namespace Pythagoras
             }
 
             //make puzzle geometry match level
-            pnl_geom.level = Pythagoras.Properties.Settings.Default.Level;
+            pnl_geom.level = Math.Min(curlev, 98);
             // curlev was read from the settings when the form was constructed, before the trial cut.
             curlev = Pythagoras.Properties.Settings.Default.Level;
             lbl_lev.Text = "Level " + (curlev + 1).ToString() + " of 99";
@@ -157,6 +158,7 @@ namespace Pythagoras
 
             //persist current game state
             pnl_geom.Visible = false;
+            if (backbm != null) backbm.Dispose();
             backbm = new Bitmap(this.Width, this.Height);
             pnl_geom.DrawToBitmap(backbm, new Rectangle(0, 0, this.Width, this.Height));
         }
@@ -187,6 +189,7 @@ namespace Pythagoras
 
             //persist current game state
             pnl_geom.Visible = false;
+            if (backbm != null) backbm.Dispose();
             backbm = new Bitmap(this.Width, this.Height);
             pnl_geom.DrawToBitmap(backbm, new Rectangle(0, 0, this.Width, this.Height));
         }
@@ -221,7 +224,7 @@ namespace Pythagoras
                         " Each level is completed when all seven figures are placed within the bounds of contour. "+
                         "\nClick to close. \n\n" +
                         "(c) Alex Sample, 2010", 
-                        new Font("Arial", 9), Brushes.White, rect);
+                        aboutfont, Brushes.White, rect);
             }
 
 
@@ -246,18 +249,18 @@ namespace Pythagoras
                     // curlev reaches 99 only after the last level, so the final message shows
                     // then.
                     if(curlev<99)
-                        e.Graphics.DrawString("Level completed!", new Font("Arial",16), Brushes.LightSkyBlue,155,150);
+                        e.Graphics.DrawString("Level completed!", bannerfont, Brushes.LightSkyBlue,155,150);
                     else
-                        e.Graphics.DrawString("Congratulations! Puzzle сompleted!", new Font("Arial", 16), Brushes.LightSkyBlue, 80, 150);
+                        e.Graphics.DrawString("Congratulations! Puzzle сompleted!", bannerfont, Brushes.LightSkyBlue, 80, 150);
                 }
                 else
                 {
                     // In trial mode curlev is capped at 8, so reaching 8 shows the order message
                     // instead.
                     if (curlev < 8)
-                        e.Graphics.DrawString("Level completed!", new Font("Arial", 16), Brushes.LightSkyBlue, 155, 150);
+                        e.Graphics.DrawString("Level completed!", bannerfont, Brushes.LightSkyBlue, 155, 150);
                     else
-                        e.Graphics.DrawString("Order full version to access all 99 levels!", new Font("Arial", 16), Brushes.LightSkyBlue,60, 150);
+                        e.Graphics.DrawString("Order full version to access all 99 levels!", bannerfont, Brushes.LightSkyBlue,60, 150);
                 }
 
             }
