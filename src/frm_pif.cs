@@ -137,7 +137,7 @@ namespace Pythagoras
             }
 
             //make puzzle geometry match level
-            pnl_geom.level = Math.Min(curlev, 98);
+            pnl_geom.level = Pythagoras.Properties.Settings.Default.Level;
             // curlev was read from the settings when the form was constructed, before the trial cut.
             curlev = Pythagoras.Properties.Settings.Default.Level;
             lbl_lev.Text = "Level " + (curlev + 1).ToString() + " of 99";

@@ -273,6 +273,7 @@ namespace Pythagoras.Tests
             Settings.Default.Reload();
             Assert.Equal(8, Settings.Default.Level);
             Assert.Equal("Level 9 of 99", LevelText);
+            Assert.Equal(new PointF(156, 72), FirstOutlinePoint);
         }
 
         [Fact]
