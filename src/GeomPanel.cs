@@ -114,14 +114,6 @@ namespace Pythagoras
 
             e.Graphics.FillRectangle(backbr, e.ClipRectangle);
 
-            System.Drawing.StringFormat sf = new System.Drawing.StringFormat();
-            sf.Alignment = System.Drawing.StringAlignment.Near;
-            System.Drawing.Rectangle rec = e.ClipRectangle;
-            // Limits the text rectangle to a 50-pixel strip near the top of the clip area.
-            rec.Height -= this.Height - 50;
-            rec.X += 10;
-            rec.Y += 10;
-            
 
             if (bounds != null) e.Graphics.DrawPath(boundpen, bounds);
             foreach (Figure f in FIGURES)
@@ -154,7 +146,6 @@ namespace Pythagoras
                 br.Dispose();
                 e.Graphics.DrawPath(mfigpen, movefig.FIGPATH);
             }
-            sf.Dispose();
             base.OnPaint(e);
         }
 
@@ -244,7 +235,6 @@ namespace Pythagoras
             if (e.Button == System.Windows.Forms.MouseButtons.Left)
                 if (movefig != null)
                 {
-                    PointF sc = movefig.BaseP;
                     movefig.Move(e.X, e.Y);
 
                     this.Invalidate();
