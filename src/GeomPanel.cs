@@ -21,7 +21,7 @@ namespace Pythagoras
             {
                 mlevel = value;
                 //bounds
-                string tst = "";
+                string outline = "";
                 System.Resources.ResourceSet resSet = Pythagoras.Properties.Resources.ResourceManager.GetResourceSet(System.Globalization.CultureInfo.CurrentCulture, true, true);
                 string strmlevel = mlevel.ToString();
                 // Pads to two digits so level 3 matches a key ending in "03" and not one ending in
@@ -34,11 +34,11 @@ namespace Pythagoras
                     // keys match, the last one enumerated wins.
                     if (entry.Key.ToString().EndsWith(strmlevel))
                     {
-                        tst = entry.Value.ToString();
+                        outline = entry.Value.ToString();
                     }
                 }
                 System.Collections.ArrayList arr = new System.Collections.ArrayList();
-                string[] xys = tst.Split(';');
+                string[] xys = outline.Split(';');
                 bounds.Reset();
                 bounds.StartFigure();
                 // Index 0 of the split is skipped, and the rest is read as x;y pairs. An odd count
@@ -92,18 +92,18 @@ namespace Pythagoras
         public void reset()
         {
             //расставить в ряд
-            int buffer = 30;
+            int slotX = 30;
             foreach (Figure f in FIGURES)
             {
                 if (f != null)
                 {
                     f.Angle = 0;
-                    f.Move(buffer, 250);
+                    f.Move(slotX, 250);
                     f.inside = false;
                 }
                 // The slot advances even for empty entries, so each piece keeps its 70-pixel
                 // column starting at x=30.
-                buffer += 70;
+                slotX += 70;
             }
 
             this.Invalidate();
@@ -186,7 +186,7 @@ namespace Pythagoras
             Graphics gr = Graphics.FromImage(testmap);
             if (movefig != null)
             {
-                int cx = 0;
+                int spiralStep = 0;
                 PointF cp = movefig.BaseP;
                 bool hasCrossed = true;
                 // Repeats until the dragged piece overlaps no other piece. Each overlap moves it 4
@@ -206,10 +206,10 @@ namespace Pythagoras
                             if (!rin.IsEmpty(gr))
                             {
                                 hasCrossed = true;
-                                // The offset grows across passes and is never reset inside the
+                                // The spiral step grows across passes and is never reset inside the
                                 // loop, so the piece only moves outward from the cursor.
-                                cx += 4;
-                                cp = NumberToPoint(cx, e.X, e.Y);
+                                spiralStep += 4;
+                                cp = NumberToPoint(spiralStep, e.X, e.Y);
                                 movefig.Move(cp.X, cp.Y);
                             }
                             r.Dispose();
@@ -246,7 +246,7 @@ namespace Pythagoras
 
         private void TestReady()
         {
-            bool flag = true;
+            bool allInside = true;
             Bitmap testmap = new Bitmap(1, 1);
             Graphics gr = Graphics.FromImage(testmap);
             foreach (Figure f in FIGURES)
@@ -259,7 +259,7 @@ namespace Pythagoras
                 r.Xor(bounds);
                 if (!r.IsEmpty(gr))
                 {
-                    flag = false;
+                    allInside = false;
                     f.inside = false;
                 }
                 else f.inside = true;
@@ -271,7 +271,7 @@ namespace Pythagoras
             testmap.Dispose();
             // Fires only when every piece is inside. Raising the event throws if no handler is
             // attached.
-            if (flag) LevComplited();
+            if (allInside) LevComplited();
         }
 
         static Point NumberToPoint(int n, int x0, int y0)
