@@ -16,8 +16,8 @@ namespace Pythagoras
 
         public Figure()
         {
-            // Called from the base constructor, so CreateFigure runs before any subclass field
-            // initializer body logic; Parallepiped sees flip as its default false here.
+            // Called from the base constructor, before any subclass constructor body runs; subclass
+            // field initializers have already run, so Parallepiped's flip is false here.
             CreateFigure();
         }
         public void Transform()
