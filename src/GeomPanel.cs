@@ -114,7 +114,6 @@ namespace Pythagoras
 
             e.Graphics.FillRectangle(backbr, e.ClipRectangle);
 
-
             if (bounds != null) e.Graphics.DrawPath(boundpen, bounds);
             foreach (Figure f in FIGURES)
             {
